@@ -309,7 +309,7 @@ namespace ELTEST
         /// Only the managed path releases anything. The finally block disposes PLCCom even if
         /// TraceDispose throws.
         /// </summary>
-        protected virtual void Dispose(bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

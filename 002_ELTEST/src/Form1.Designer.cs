@@ -6,113 +6,197 @@ namespace ELTEST
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        float curGain;
-        float curContrast; 
-        float curBrightness;
-        float curGamma;
-
-        private readonly CSnapshot SnapshotThread;
-        private float TimeStamp;
-        private bool IsImgSaved;
-        private System.Drawing.Size maxImageSize;
-        private int lasttrbBrightness;
-        private SBitmapOpt listBitmapOpt;
-        private SPhotoOptRmd listPhotoOptRmd;
-        private System.Drawing.Bitmap Graypalette;
-        private bool bGrayChangeFlag;
-        private bool bBrightnessChangeFlag;
-        private bool bSharpChangeFlag;
-        private unsafe byte* MemDelete;
-        private System.Drawing.Graphics SelectBmpGraphics;
-        private System.Drawing.Pen SelectBmpPen;
-        private System.ValueType SelectBmpSRect;
-        private readonly CFileOperate FileOpt;
-        private CCameraOpt Rs140Camera;
-        private CCameraOpt Rs600Camera;
-        private CCameraOpt MC40Camera;
-        private CCameraOpt MC20Camera;
-        private CCameraOpt QHY8Camera;
-        private CCameraOpt QHY9Camera;
-        private CCameraOpt D7000Camera;
-        private CCameraOpt UsingCamera;
-        private CTcpServer ELServer;
-        private string IPADDR;
-        private bool bSelectBmp;
-        private bool bMouseEnterIMG;
-        private bool bCtlDown;
-        private CPLCControl PLCCtl;
-        private readonly CUseTimeDog TimeDog;
-        private string ComPort;
-        private int ModulesCount;
-        private double XSub;
-        private double YSub;
-        private double XSub2;
-        private double YSub2;
-        private double Rotate;
-        private double Rotate2;
-        private string SNBase;
-        private System.Collections.Generic.List<string> ExpTimeList;
-        private System.IO.DirectoryInfo ImgCountDirInfo;
-        private uint ImgViewIndex;
-        private string DeleteImgName;
-        private string OldSN;
-        private System.ValueType cutRect;
-        private bool UsecutRect;
-        private readonly CBarCodeControl BarCodeCtrl;
-
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            BarCodeCtrl.Stop();
-            CSnapshot.Stop();
-            if ( UsingCamera != null )
-            {
-                UsingCamera.ELCloseCamera();
-            }
-            if ( Rs600Camera != null )
-            {
-                Rs600Camera.Dispose();
-                Rs600Camera = null;
-            }
-            if ( QHY8Camera != null )
-            {
-                QHY8Camera.Dispose();
-                QHY8Camera = null;
-            }
-            if ( QHY9Camera != null )
-            {
-                QHY9Camera.Dispose();
-                QHY9Camera = null;
-            }
-            if ( D7000Camera != null )
-            {
-                D7000Camera.Dispose();
-                D7000Camera = null;
-            }
-            if ( MC40Camera != null )
-            {
-                MC40Camera.Dispose();
-                MC40Camera = null;
-            }
-            if ( MC20Camera != null )
-            {
-                MC20Camera.Dispose();
-                MC20Camera = null;
-            }
-            UsingCamera = null;
-            if ( disposing && ( components != null ) )
-            {
-                components.Dispose();
-            }
-            base.Dispose( disposing );
-        }
-
-        public int SelectCameraIndex;
         #region Windows 窗体设计器生成的代码
-        
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.photoBox = new System.Windows.Forms.PictureBox();
+            this.tabControl1 = new FlatTabControl.FlatTabControl();
+            this.SystemSet = new System.Windows.Forms.TabPage();
+            this.btUpdateppt = new System.Windows.Forms.Button();
+            this.btPhoto2 = new System.Windows.Forms.Button();
+            this.btSave = new System.Windows.Forms.Button();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.gainLabel = new System.Windows.Forms.Label();
+            this.exposureLabel = new System.Windows.Forms.Label();
+            this.frameFormatGrpBox = new System.Windows.Forms.GroupBox();
+            this.heightBox = new System.Windows.Forms.TextBox();
+            this.subsampleYBox = new System.Windows.Forms.TextBox();
+            this.widthBox = new System.Windows.Forms.TextBox();
+            this.subsampleXBox = new System.Windows.Forms.TextBox();
+            this.subsampleYLabel = new System.Windows.Forms.Label();
+            this.heightLabel = new System.Windows.Forms.Label();
+            this.subsampleXLabel = new System.Windows.Forms.Label();
+            this.widthLabel = new System.Windows.Forms.Label();
+            this.cmphoto = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.btSaveDlg = new System.Windows.Forms.Button();
+            this.tbSavePath = new System.Windows.Forms.TextBox();
+            this.tstbbig = new System.Windows.Forms.ToolStripMenuItem();
+            this.tstbsmall = new System.Windows.Forms.ToolStripMenuItem();
+            this.tstbopen = new System.Windows.Forms.ToolStripMenuItem();
+            this.tstbsave = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tstbfull = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.openfDlg = new System.Windows.Forms.OpenFileDialog();
+            this.savefDlg = new System.Windows.Forms.SaveFileDialog();
+            this.timerSnap = new System.Windows.Forms.Timer(this.components);
+            this.PhotoProcess = new System.Windows.Forms.TabPage();
+            this.trbThreshold = new System.Windows.Forms.TrackBar();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.AutoOptimization = new System.Windows.Forms.CheckBox();
+            this.btSharp = new System.Windows.Forms.Button();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.trbBrightness = new System.Windows.Forms.TrackBar();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.trbSharpgem = new System.Windows.Forms.TrackBar();
+            this.trbSharpk = new System.Windows.Forms.TrackBar();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.lbThreshold = new System.Windows.Forms.Label();
+            this.lbSharpgem = new System.Windows.Forms.Label();
+            this.lbSharpk = new System.Windows.Forms.Label();
+            this.lbBrightness = new System.Windows.Forms.Label();
+            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.btReduction = new System.Windows.Forms.Button();
+            this.photboxR = new System.Windows.Forms.PictureBox();
+            this.tssmousex = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tssmousey = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tslMCount = new System.Windows.Forms.ToolStripStatusLabel();
+            this.timerTemp = new System.Windows.Forms.Timer(this.components);
+            this.btDenoise = new System.Windows.Forms.Button();
+            this.lbPhotoOpt = new System.Windows.Forms.ListBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.timerAutoPhoto = new System.Windows.Forms.Timer(this.components);
+            this.label5 = new System.Windows.Forms.Label();
+            this.cbCamera = new System.Windows.Forms.ComboBox();
+            this.btconnect = new System.Windows.Forms.Button();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cbFSpeed = new System.Windows.Forms.ComboBox();
+            this.btSearch = new System.Windows.Forms.Button();
+            this.labTime = new System.Windows.Forms.Label();
+            this.trbContrast = new System.Windows.Forms.TrackBar();
+            this.trbexposure = new System.Windows.Forms.TrackBar();
+            this.trbGain = new System.Windows.Forms.TrackBar();
+            this.trabGamma = new System.Windows.Forms.TrackBar();
+            this.tbRot = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.tbContrast = new System.Windows.Forms.Label();
+            this.gainBox = new System.Windows.Forms.Label();
+            this.tbGamma = new System.Windows.Forms.Label();
+            this.exposureBox = new System.Windows.Forms.Label();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.cbMorePhoto = new System.Windows.Forms.CheckBox();
+            this.cbAutoMode = new System.Windows.Forms.CheckBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cbAutoOut = new System.Windows.Forms.CheckBox();
+            this.cbImageList = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.cbImagePos = new System.Windows.Forms.CheckBox();
+            this.PhotoAnalysis = new System.Windows.Forms.TabPage();
+            this.btFail = new System.Windows.Forms.Button();
+            this.btsucc = new System.Windows.Forms.Button();
+            this.gb = new System.Windows.Forms.GroupBox();
+            this.cbscrap = new System.Windows.Forms.CheckBox();
+            this.btBadImgSave = new System.Windows.Forms.Button();
+            this.cbmacula = new System.Windows.Forms.CheckBox();
+            this.cbcrack = new System.Windows.Forms.CheckBox();
+            this.cbblack = new System.Windows.Forms.CheckBox();
+            this.cbchaos = new System.Windows.Forms.CheckBox();
+            this.tbModuleID1 = new System.Windows.Forms.TextBox();
+            this.btphoto = new System.Windows.Forms.Button();
+            this.cbSNPhoto = new System.Windows.Forms.CheckBox();
+            this.cbLeft2Right = new System.Windows.Forms.CheckBox();
+            this.cbTop2Bot = new System.Windows.Forms.CheckBox();
+            this.btResetGo = new System.Windows.Forms.Button();
+            this.lvClassify = new System.Windows.Forms.ListView();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.toolStripStatusLabel4 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.rblow = new System.Windows.Forms.RadioButton();
+            this.rbhigh = new System.Windows.Forms.RadioButton();
+            this.imageListview = new System.Windows.Forms.ImageList(this.components);
+            this.splitContainer2 = new System.Windows.Forms.SplitContainer();
+            this.lbCount = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.cbIMGCount = new System.Windows.Forms.ComboBox();
+            this.buttonup = new System.Windows.Forms.Button();
+            this.buttondown = new System.Windows.Forms.Button();
+            this.btCount = new System.Windows.Forms.Button();
+            this.listView1 = new System.Windows.Forms.ListView();
+            this.lbImgIndex = new System.Windows.Forms.Label();
+            this.ID = new System.Windows.Forms.ColumnHeader();
+            this.PATH = new System.Windows.Forms.ColumnHeader();
+            this.tbImgCountPath = new System.Windows.Forms.TextBox();
+            this.btImgSearch = new System.Windows.Forms.Button();
+            this.label10 = new System.Windows.Forms.Label();
+            this.tbSearchID = new System.Windows.Forms.TextBox();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.btstatistics = new System.Windows.Forms.Button();
+            this.tbModuleID = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.listBoxOldImg = new System.Windows.Forms.ListBox();
+            this.pictureBoxold = new System.Windows.Forms.PictureBox();
+            this.cbPhotofront = new System.Windows.Forms.CheckBox();
+            this.直方图对比度 = new System.Windows.Forms.GroupBox();
+            this.cbUseHis = new System.Windows.Forms.CheckBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.lbtrbblack = new System.Windows.Forms.Label();
+            this.lbtrbwhite = new System.Windows.Forms.Label();
+            this.trbBlack = new System.Windows.Forms.TrackBar();
+            this.trbWhite = new System.Windows.Forms.TrackBar();
+            this.buttonSml = new System.Windows.Forms.Button();
+            this.buttonBig = new System.Windows.Forms.Button();
+            this.panelHis = new System.Windows.Forms.Panel();
+            this.pbHisImg = new System.Windows.Forms.PictureBox();
+            this.lbinfo = new System.Windows.Forms.ListView();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.toolStripTextBox2 = new System.Windows.Forms.ToolStripTextBox();
+            this.tsbPath = new System.Windows.Forms.ToolStripTextBox();
+            this.tsmIncrs = new System.Windows.Forms.ToolStripMenuItem();
+            this.坏片ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hisToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.btResetall = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
+            this.button4 = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.btBDistortion = new System.Windows.Forms.Button();
+            this.label14 = new System.Windows.Forms.Label();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.tsbLogin = new System.Windows.Forms.ToolStripButton();
+            this.剪切显示ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.取消剪切ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tbFontSize = new System.Windows.Forms.TextBox();
+            this.cbFontSize = new System.Windows.Forms.CheckBox();
+            this.cbDistortion = new System.Windows.Forms.CheckBox();
+            this.cbAutoBarcode = new System.Windows.Forms.CheckBox();
+            this.timerAutoBarcode = new System.Windows.Forms.Timer(this.components);
+            this.cbkeyin = new System.Windows.Forms.CheckBox();
+            this.cbMarkTime = new System.Windows.Forms.CheckBox();
+            this.cbTimeSave = new System.Windows.Forms.CheckBox();
+            this.ofdstandard = new System.Windows.Forms.FolderBrowserDialog();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.Slstate = new System.Windows.Forms.ToolStripStatusLabel();
+            this.imageListtool = new System.Windows.Forms.ImageList(this.components);
+            this.tbCamera = new System.Windows.Forms.ToolStripButton();
+            this.tsbOpen = new System.Windows.Forms.ToolStripButton();
+            this.tsbSave = new System.Windows.Forms.ToolStripButton();
+            this.tbtConfig = new System.Windows.Forms.ToolStripButton();
+        }
         #endregion
 
         private System.Windows.Forms.PictureBox photoBox;

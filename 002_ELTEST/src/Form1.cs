@@ -11,6 +11,13 @@ namespace ELTEST
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            LoadConfig();
+            OpenPLC();
+            BarCodeCtrl = new CBarCodeControl();
+        }
 
         #region UserFunction
         /// <summary>
@@ -1034,7 +1041,7 @@ namespace ELTEST
             {
                 // The selection rectangle is drawn only while Ctrl is held.
                 SelectBmpGraphics = photoBox.CreateGraphics();
-                SelectBmpGraphics.DrawRectangle(SelectBmpPen, SelectBmpSRect);
+                SelectBmpGraphics.DrawRectangle(SelectBmpPen, (Rectangle)SelectBmpSRect);
                 SelectBmpGraphics = null;
             }
         }
@@ -1057,6 +1064,76 @@ namespace ELTEST
         private void btUpdateppt_Click(object sender, EventArgs e)
         {
             UpdateFromGUI();
+        }
+
+        private void btSave_Click(object sender, EventArgs e)
+        {
+            this.SaveConfig();
+        }
+
+        private void photoBox_MouseEnter(object sender, EventArgs e)
+        {
+            this.photoBox.Focus();
+            this.bMouseEnterIMG = true;
+        }
+
+        private void photoBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control)
+            {
+                this.bCtlDown = true;
+            }
+        }
+
+        private void photoBox_KeyUp(object sender, KeyEventArgs e)
+        {
+            this.bCtlDown = false;
+        }
+
+        private void btDenoise_Click(object sender, EventArgs e)
+        {
+            this.btDenoise.Enabled = false;
+            this.DeNoiseCal(true);
+            this.btDenoise.Enabled = true;
+        }
+
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+            if (this.splitContainer1.SplitterDistance == 0)
+            {
+                this.tabControl1.SelectedIndex = 3;
+                this.splitContainer1.SplitterDistance = 300;
+            }
+            else
+            {
+                this.splitContainer1.SplitterDistance = 0;
+            }
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void btsucc_Click(object sender, EventArgs e)
+        {
+            this.btsucc.Enabled = false;
+            this.btFail.Enabled = false;
+            this.btResetGo.Enabled = false;
+            // A return of 0 from SetResultOK counts as failure. Only the pass button is
+            // re-enabled, so the operator can retry. timerAutoPhoto keeps running until the
+            // controller accepts the result.
+            if (this.PLCCtl.SetResultOK() == 0)
+            {
+                this.btsucc.Enabled = true;
+                this.WriteInfo("Line out failed", 1);
+            }
+            else
+            {
+                this.timerAutoPhoto.Enabled = false;
+                this.tbModuleID.Enabled = true;
+                this.tbModuleID.Focus();
+                this.tbModuleID.SelectAll();
+            }
         }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for the EL camera driver (a device): issue 4 fills it.
+namespace ELTEST
+{
+    class CD7000CameraOpt : CCameraOpt
+    {
+    }
+}
