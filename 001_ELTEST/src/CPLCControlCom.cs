@@ -10,7 +10,7 @@ namespace ELTEST
         /// <summary>
         /// The PLCCOM CPLCCom type of PLC communication object.
         /// </summary>
-        public readonly CPLCCom PLCCom;
+        public readonly CPLCCom PLCCom = new CPLCCom();
         /// <summary>
         /// This function is used to open the port which is sigle portNAME.
         /// </summary>

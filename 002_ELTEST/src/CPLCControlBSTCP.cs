@@ -9,7 +9,7 @@ namespace ELTEST
     /// </summary>
     class CPLCControlBSTCP : CPLCControl
     {
-        public readonly CPLCTCP PLCCom;
+        public readonly CPLCTCP PLCCom = new CPLCTCP();
 
         public override int OpenCom(string cPort)
         {

@@ -8,7 +8,7 @@ namespace ELTEST
     /// </summary>
     class CPLCControlDIO : CPLCControl
     {
-        public readonly CPLCDIO PLCCom;
+        public readonly CPLCDIO PLCCom = new CPLCDIO();
 
         public override int OpenCom(string cPort)
         {

@@ -10,7 +10,7 @@ namespace ELTEST
     /// </summary>
     class CPLCControlOPT : CPLCControl
     {
-        public readonly CPLCCom PLCCom;
+        public readonly CPLCCom PLCCom = new CPLCCom();
 
 
         public override int OpenCom(string cPort)

@@ -9,7 +9,7 @@ namespace ELTEST
     /// </summary>
     class CPLCControlPEID : CPLCControl
     {
-        public readonly CPLCCom PLCCom;
+        public readonly CPLCCom PLCCom = new CPLCCom();
 
         public override int OpenCom(string cPort)
         {

@@ -14,7 +14,7 @@ namespace ELTEST
         /// of interleaving writes on the port.
         /// </summary>
         public bool bBusy;
-        readonly public CPLCCom PLCCom;
+        readonly public CPLCCom PLCCom = new CPLCCom();
         /// <summary>
         /// Clears bBusy so that a flag left set earlier does not block the freshly opened port.
         /// </summary>

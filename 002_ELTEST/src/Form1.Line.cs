@@ -5,9 +5,39 @@ namespace ELTEST
     public partial class Form1
     {
         /// <summary>
-        /// Creates PLCCtl of the kind PLCType names (DIO when none) and opens its port.
+        /// Creates the line controller of the kind the settings name (the I/O card when none is
+        /// set) and opens its port: the TCP kind takes IPADDR, the others ComPort.
         /// </summary>
-        private void OpenPLC() { throw new NotImplementedException("issue 6"); }
+        private void OpenPLC()
+        {
+            string port = ComPort;
+            switch (PLCType)
+            {
+                case "COM": PLCCtl = new CPLCControlCom(); break;
+                case "JQ": PLCCtl = new CPLCControlJQ(); break;
+                case "JL": PLCCtl = new CPLCControlJL(); break;
+                case "OPT": PLCCtl = new CPLCControlOPT(); break;
+                case "PEID": PLCCtl = new CPLCControlPEID(); break;
+                case "BSTCP": PLCCtl = new CPLCControlBSTCP(); port = IPADDR; break;
+                case "SCIO": PLCCtl = new CPLCControlSCIO(); break;
+                default: PLCCtl = new CPLCControlDIO(); break;
+            }
+            try
+            {
+                if (PLCCtl.OpenCom(port) == 1)
+                {
+                    WriteInfo("PLC " + port + " open", 0);
+                }
+                else
+                {
+                    WriteInfo("PLC " + port + " open failed", 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteInfo("PLC " + port + " open failed: " + ex.Message, 1);
+            }
+        }
         private void timerAutoBarcode_Tick(object sender, EventArgs e) { throw new NotImplementedException("issue 7"); }
     }
 }
