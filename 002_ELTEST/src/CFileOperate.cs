@@ -30,10 +30,15 @@ namespace ELTEST
             return node == null ? defaultValue : node.InnerText;
         }
         /// <summary>
-        /// Sets one value and writes the whole file.
+        /// Sets one value and writes the whole file, read anew first so that values another
+        /// instance wrote (the login dialog's password) are kept.
         /// </summary>
         public void Write(string key, string value)
         {
+            if (File.Exists(FileName))
+            {
+                Doc.Load(FileName);
+            }
             XmlElement node = Doc.DocumentElement[key];
             if (node == null)
             {

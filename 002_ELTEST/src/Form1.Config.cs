@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Windows.Forms;
 
 namespace ELTEST
 {
@@ -24,13 +25,45 @@ namespace ELTEST
             YSub2 = double.Parse(FileOpt.Read("YSub2", "0"), CultureInfo.InvariantCulture);
             Rotate = double.Parse(FileOpt.Read("Rotate", "0"), CultureInfo.InvariantCulture);
             Rotate2 = double.Parse(FileOpt.Read("Rotate2", "0"), CultureInfo.InvariantCulture);
+            foreach (CheckBox box in OptionBoxes)
+            {
+                box.Checked = bool.Parse(FileOpt.Read(box.Name, box.Checked.ToString()));
+            }
         }
-        private void SaveConfig() { throw new NotImplementedException("issue 8"); }
-    }
-
-    public partial class Login
-    {
-        private void button1_Click(object sender, EventArgs e) { throw new NotImplementedException("issue 8"); }
-        private void button2_Click(object sender, EventArgs e) { throw new NotImplementedException("issue 8"); }
+        /// <summary>
+        /// Writes the same values back to the settings file (btSave).
+        /// </summary>
+        private void SaveConfig()
+        {
+            FileOpt.Write("PLCType", PLCType);
+            FileOpt.Write("ComPort", ComPort);
+            FileOpt.Write("IPADDR", IPADDR);
+            FileOpt.Write("SavePath", tbSavePath.Text);
+            FileOpt.Write("FontSize", tbFontSize.Text);
+            FileOpt.Write("ModulesCount", ModulesCount.ToString());
+            FileOpt.Write("SNBase", SNBase);
+            FileOpt.Write("XSub", XSub.ToString(CultureInfo.InvariantCulture));
+            FileOpt.Write("YSub", YSub.ToString(CultureInfo.InvariantCulture));
+            FileOpt.Write("XSub2", XSub2.ToString(CultureInfo.InvariantCulture));
+            FileOpt.Write("YSub2", YSub2.ToString(CultureInfo.InvariantCulture));
+            FileOpt.Write("Rotate", Rotate.ToString(CultureInfo.InvariantCulture));
+            FileOpt.Write("Rotate2", Rotate2.ToString(CultureInfo.InvariantCulture));
+            foreach (CheckBox box in OptionBoxes)
+            {
+                FileOpt.Write(box.Name, box.Checked.ToString());
+            }
+        }
+        /// <summary>
+        /// The option check boxes kept in the settings file, each under its control name.
+        /// </summary>
+        private CheckBox[] OptionBoxes
+        {
+            get
+            {
+                return new CheckBox[] { cbMorePhoto, cbAutoMode, cbAutoOut, cbSNPhoto, cbLeft2Right, cbTop2Bot,
+                    cbPhotofront, cbFontSize, cbMarkTime, cbTimeSave, cbAutoBarcode, cbkeyin, cbDistortion,
+                    cbUseHis, AutoOptimization };
+            }
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace ELTEST
             string[] family = null;
             tbCamera.Enabled = false;
             cbCamera.Items.Clear();
-            D7000Camera = new CD7000CameraOpt();
+            D7000Camera = new CD7000CameraOpt { Xsub = XSub, Ysub = YSub, Xsub2 = XSub2, Ysub2 = YSub2, Rotate = Rotate, Rotate2 = Rotate2 };
             family = D7000Camera.ELFindCamera();
             // Only the first name found is listed, so the selected index is always 0 here.
             if ((family != null) && (family.Length > 0))

@@ -39,7 +39,48 @@ namespace ELTEST
             //
             InitializeComponent();
 
-           
+            using (CFileOperate FileOpt = new CFileOperate())
+            {
+                Password = FileOpt.Read("Password", "");
+            }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (tbPsw.Text == Password)
+            {
+                ElApi.LoggedIn = true;
+                Close();
+            }
+            else
+            {
+                MessageBox.Show("Wrong password");
+            }
+        }
+
+        /// <summary>
+        /// Changes the password when the one in tbPsw is right and both new boxes agree, and
+        /// stores it in the settings file.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (tbPsw.Text != Password)
+            {
+                MessageBox.Show("Wrong password");
+            }
+            else if (tbNewPw.Text != tbNewPw2.Text)
+            {
+                MessageBox.Show("The new passwords differ");
+            }
+            else
+            {
+                Password = tbNewPw.Text;
+                using (CFileOperate FileOpt = new CFileOperate())
+                {
+                    FileOpt.Write("Password", Password);
+                }
+                MessageBox.Show("Password changed");
+            }
         }
         #region IDisposable Support
 
