@@ -352,9 +352,9 @@ namespace ELTEST
         }
 
         /// <summary>
-        /// Looks for today's image by the selected name, first in the Normal folder, then in each
-        /// defect class folder in list order; the first existing file wins. Today's date is used,
-        /// so images from earlier days are not found after midnight.
+        /// Looks for the image by the selected name, first in the Normal folder, then in each
+        /// defect class folder in list order; the first existing file wins. With cbTimeSave the
+        /// folder of today's date is used, so images from earlier days are not found after midnight.
         /// </summary>
         private void listBoxOldImg_DoubleClick(object sender, EventArgs e)
         {
@@ -370,16 +370,16 @@ namespace ELTEST
                 return;
 
             DateTime now = System.DateTime.Now;
-            // The save path must already end with a backslash, because it is joined directly to
-            // "ELIMAGE\". The folder name uses the current culture's short date format.
-            datepath = tbSavePath.Text + @"ELIMAGE\" + now.ToShortDateString();
+            // The same folder GetSnapImg saves to; the save path already ends with a backslash
+            // there. The date folder uses the current culture's short date format.
+            datepath = tbSavePath.Text + (cbTimeSave.Checked ? now.ToShortDateString() : "");
 
             path2 = datepath + @"\Normal\" + listBoxOldImg.SelectedItem + ".jpg";
             if (File.Exists(path2))
             {
-                // Bitmap(path) keeps the file open while the image is alive, and the image shown
+                // The bitmap keeps the file open while the image is alive, and the image shown
                 // before is not disposed.
-                Bitmap img = new Bitmap(path2);
+                Bitmap img = new Bitmap(File.OpenRead(path2));
                 pictureBoxold.Image = img;
             }
             else
@@ -389,7 +389,7 @@ namespace ELTEST
                     temppath = datepath + @"\" + lvClassify.Items[i].Text + @"\" + listBoxOldImg.SelectedItem + ".jpg";
                     if (File.Exists(temppath))
                     {
-                        Bitmap img = new Bitmap(temppath);
+                        Bitmap img = new Bitmap(File.OpenRead(temppath));
                         pictureBoxold.Image = img;
                         break;
                     }
@@ -708,7 +708,7 @@ namespace ELTEST
 
             AddImgFont(ntempimg);
 
-            ntempimg.Save(Path, ImageFormat.Jpeg);
+            using (Stream file = File.Create(Path)) ntempimg.Save(file, ImageFormat.Jpeg);
 
             ntempimg?.Dispose();
         }
