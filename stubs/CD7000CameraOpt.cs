@@ -1,7 +1,7 @@
 // Stand-in for the EL camera and its driver (a device that can't be had here). It reports one
 // camera and computes each picture from the settings that reached it: a module of 10 x 6 cells
-// with dark gaps and busbars, lit in proportion to exposure and gain, then shaped by gamma,
-// contrast and brightness.
+// with dark gaps and busbars, lit more the longer the exposure and the higher the gain, then
+// shaped by gamma, contrast and brightness.
 using System;
 using System.Collections.Generic;
 
@@ -127,7 +127,7 @@ namespace ELTEST
             float[] light = { 1.0f, 0.3f, 0.05f };
             for (int k = 0; k < 3; k++)
             {
-                double s = Math.Min(1.0, light[k] * Exposure * Gain / 20);
+                double s = light[k] * (1 - Math.Exp(-Exposure * Gain / 8));
                 s = Math.Pow(s, 10 / Gamma);
                 s = 0.5 + (s - 0.5) * Contrast / 100 + Brightness / 255;
                 level[k] = (byte)(255 * Math.Max(0, Math.Min(1, s)));
