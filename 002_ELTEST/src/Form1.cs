@@ -508,8 +508,8 @@ namespace ELTEST
             // offset.
             if ((X == 0) && (Y == 0))
             {
-                this.photoBox.Top = this.splitContainer1.Panel2.Top;
-                this.photoBox.Left = this.splitContainer1.Panel2.Left;
+                this.photoBox.Top = 0;
+                this.photoBox.Left = 0;
                 this.photoBox.Height = this.splitContainer1.Panel2.Height;
                 this.photoBox.Width = this.splitContainer1.Panel2.Width;
             }
@@ -548,13 +548,11 @@ namespace ELTEST
         {
             photoBox.Width = photoBox.Width * 2;
             photoBox.Height = photoBox.Height * 2;
-            ResetImgPos(0, 0, 0.0f);
         }
         private void tsbZoomSmall_Click(object sender, EventArgs e)
         {
             photoBox.Width = photoBox.Width / 2;
             photoBox.Height = photoBox.Height / 2;
-            ResetImgPos(0, 0, 0.0f);
         }
         private void photoBox_SizeChanged(object sender, EventArgs e)
         {
