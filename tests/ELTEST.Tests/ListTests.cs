@@ -11,7 +11,7 @@ namespace ELTEST.Tests
     public class ListTests
     {
         [Fact]
-        public void CountListsThePicturesOfOneSNAndTheMenuOpensTheirFolder()
+        public void CountListsThePicturesOfOneSNWhichOpenAndWhoseFolderTheMenuOpens()
         {
             string dir = Path.Combine(Path.GetTempPath(), "eltest-list");
             Directory.CreateDirectory(Path.Combine(dir, "Normal"));
@@ -31,6 +31,7 @@ namespace ELTEST.Tests
             form.Show();
             try
             {
+                UI.Get<TabControl>(form, "tabControl1").SelectedIndex = 3;
                 UI.Get<TextBox>(form, "tbImgCountPath").Text = dir;
                 UI.Get<TextBox>(form, "tbSearchID").Text = "SN1";
                 UI.Call(form, "btCount_Click", null, EventArgs.Empty);
@@ -38,8 +39,9 @@ namespace ELTEST.Tests
                 Assert.Equal("2", UI.Get<Label>(form, "lbCount").Text);
                 Assert.Equal(new[] { "SN1(1).jpg", "SN1.jpg" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
                 Assert.Equal(Path.Combine(dir, "Normal", list.Items[0].Text), list.Items[0].SubItems[1].Text);
-                Assert.NotEqual(IntPtr.Zero, list.Handle);
                 list.Items[0].Selected = true;
+                UI.Call(form, "listView1_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Assert.Equal(new Size(8, 8), UI.Get<PictureBox>(form, "photoBox").Image.Size);
                 UI.Call(form, "toolStripMenuItem1_Click", null, EventArgs.Empty);
                 Assert.True(UI.Pump(() => File.Exists("explorer.log") && File.ReadAllText("explorer.log") == Path.Combine(dir, "Normal") + "\n"));
             }
