@@ -38,6 +38,18 @@ namespace ELTEST
                 WriteInfo("PLC " + port + " open failed: " + ex.Message, 1);
             }
         }
-        private void timerAutoBarcode_Tick(object sender, EventArgs e) { throw new NotImplementedException("issue 7"); }
+        /// <summary>
+        /// A scanned code goes into the SN box and starts the shot; the timer stays off until
+        /// timerSnap_Tick clears the code and restarts it after the shot.
+        /// </summary>
+        private void timerAutoBarcode_Tick(object sender, EventArgs e)
+        {
+            if (CBarCodeControl.BarCode != "")
+            {
+                timerAutoBarcode.Enabled = false;
+                tbModuleID.Text = CBarCodeControl.BarCode;
+                btphoto_Click(sender, e);
+            }
+        }
     }
 }
