@@ -38,6 +38,7 @@ namespace ELTEST.Tests
                 {
                     form.Close();
                 }
+                Assert.True(UI.Get<CBarCodeControl>(form, "BarCodeCtrl").BarCode_Thread.Join(3000));
             }
         }
     }
