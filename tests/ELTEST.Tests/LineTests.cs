@@ -47,15 +47,12 @@ namespace ELTEST.Tests
 
     public class LineTests
     {
-        /// <summary>
-        /// Runs a handler that starts the shot. Until the camera (issue 4) is in, the shot stops
-        /// inside btphoto_Click; after, btphoto_Click's Snapshot disables btphoto.
-        /// </summary>
+        /// <summary>Runs a handler that starts the shot: Snapshot disables btphoto.</summary>
         internal static void AssertShotStarts(Form1 form, string handler)
         {
             UI.Get<Button>(form, "btphoto").Enabled = true;
-            Exception ex = Record.Exception(() => UI.Call(form, handler, null, EventArgs.Empty));
-            Assert.True(ex == null ? !UI.Get<Button>(form, "btphoto").Enabled : ex.InnerException.StackTrace.Contains("btphoto_Click"), ex?.ToString());
+            UI.Call(form, handler, null, EventArgs.Empty);
+            Assert.False(UI.Get<Button>(form, "btphoto").Enabled);
         }
 
         [Fact]
