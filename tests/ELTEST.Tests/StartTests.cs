@@ -9,11 +9,13 @@ namespace ELTEST.Tests
         [Fact]
         public void WindowOpensAndClosingReleasesTheBarcodeReader()
         {
+            CBarCodeControl.bBCTerminat = false;
             var form = new Form1();
             form.Show();
             UI.Pump(() => form.Visible, 2000);
             Assert.True(form.Visible);
             Thread reader = UI.Get<CBarCodeControl>(form, "BarCodeCtrl").BarCode_Thread;
+            Assert.True(reader.IsAlive);
             form.Close();
             Assert.True(form.IsDisposed);
             Assert.True(reader.Join(3000));
