@@ -14,7 +14,8 @@ namespace ELTEST
             PLCType = FileOpt.Read("PLCType", PLCType);
             ComPort = FileOpt.Read("ComPort", ComPort);
             IPADDR = FileOpt.Read("IPADDR", IPADDR);
-            tbSavePath.Text = FileOpt.Read("SavePath", tbSavePath.Text);
+            // A relative save path is taken from the program's folder.
+            tbSavePath.Text = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileOpt.Read("SavePath", tbSavePath.Text));
             tsbPath.Text = tbSavePath.Text;
             tbFontSize.Text = FileOpt.Read("FontSize", tbFontSize.Text);
             ModulesCount = int.Parse(FileOpt.Read("ModulesCount", ModulesCount.ToString()));
