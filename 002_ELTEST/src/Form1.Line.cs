@@ -22,20 +22,13 @@ namespace ELTEST
                 case "SCIO": PLCCtl = new CPLCControlSCIO(); break;
                 default: PLCCtl = new CPLCControlDIO(); break;
             }
-            try
+            if (PLCCtl.OpenCom(port) == 1)
             {
-                if (PLCCtl.OpenCom(port) == 1)
-                {
-                    WriteInfo("PLC " + port + " open", 0);
-                }
-                else
-                {
-                    WriteInfo("PLC " + port + " open failed", 1);
-                }
+                WriteInfo("PLC " + port + " open", 0);
             }
-            catch (Exception ex)
+            else
             {
-                WriteInfo("PLC " + port + " open failed: " + ex.Message, 1);
+                WriteInfo("PLC " + port + " open failed", 1);
             }
         }
         /// <summary>
