@@ -17,22 +17,12 @@ namespace ELTEST.Tests
             return form;
         }
 
-        /// <summary>Acts on the next modal window (a file dialog or the full view) once it is up.</summary>
-        static void WhenShown(Action act)
+        /// <summary>Tries the action on each tick until it finds the modal window (the full view).</summary>
+        static void WhenShown(Func<bool> act)
         {
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) => { timer.Stop(); act(); };
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { if (act()) timer.Stop(); };
             timer.Start();
-        }
-
-        /// <summary>Types the path into the file dialog and presses its Open/Save button.</summary>
-        static void Choose(FileDialog dlg, string path)
-        {
-            WhenShown(() =>
-            {
-                UI.Get<ComboBox>(dlg, "fileNameComboBox").Text = path;
-                UI.Get<Button>(dlg, "openSaveButton").PerformClick();
-            });
         }
 
         static string TempFile(string name)
@@ -42,7 +32,10 @@ namespace ELTEST.Tests
             return Path.Combine(dir, name);
         }
 
-        /// <summary>Starts the window and opens a 64x48 JPEG made here through tsbOpen.</summary>
+        /// <summary>
+        /// Starts the window and opens a 64x48 JPEG made here as the open button does, without
+        /// Mono's file dialog, which does not answer reliably to a program.
+        /// </summary>
         static Form1 StartWithPicture()
         {
             string path = TempFile("module.jpg");
@@ -53,8 +46,7 @@ namespace ELTEST.Tests
                 bmp.Save(fs, ImageFormat.Jpeg);
             }
             var form = Start();
-            Choose(UI.Get<OpenFileDialog>(form, "openfDlg"), path);
-            UI.Get<ToolStripButton>(form, "tsbOpen").PerformClick();
+            UI.Call(form, "OpenImgFile", path);
             return form;
         }
 
@@ -91,8 +83,7 @@ namespace ELTEST.Tests
         {
             var form = StartWithPicture();
             string saved = TempFile("saved.jpg");
-            Choose(UI.Get<SaveFileDialog>(form, "savefDlg"), saved);
-            Menu(form, "tstbsave").PerformClick();
+            UI.Call(form, "SaveImage", saved);
             using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(saved))))
             {
                 Assert.Equal(ImageFormat.Jpeg, img.RawFormat);
@@ -114,9 +105,10 @@ namespace ELTEST.Tests
                     {
                         seen = UI.Get<PictureBox>(f, "pbView").Image;
                         f.Close();
-                        break;
+                        return true;
                     }
                 }
+                return false;
             });
             Menu(form, "tstbfull").PerformClick();
             Assert.Same(Shown(form), seen);
