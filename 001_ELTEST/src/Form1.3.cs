@@ -454,8 +454,8 @@ namespace ELTEST
         }
 
         /// <summary>
-        /// Redraws the shown image as 32bpp RGB when it has any other format, then disposes the old
-        /// image once the box holds the new one.
+        /// Redraws the shown image as 32bpp RGB when it has any other format; the new image takes
+        /// the newest place in the history, which disposes the old one.
         /// </summary>
         private void 坏片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -482,9 +482,7 @@ namespace ELTEST
 
                 gs.DrawImage(Source, rect);
 
-                photoBox.Image = Target;
-
-                Source?.Dispose();
+                ReplaceBitmapOptItem((Bitmap)Target);
             }
         }
 

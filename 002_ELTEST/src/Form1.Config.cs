@@ -26,6 +26,8 @@ namespace ELTEST
             YSub2 = double.Parse(FileOpt.Read("YSub2", "0"), CultureInfo.InvariantCulture);
             Rotate = double.Parse(FileOpt.Read("Rotate", "0"), CultureInfo.InvariantCulture);
             Rotate2 = double.Parse(FileOpt.Read("Rotate2", "0"), CultureInfo.InvariantCulture);
+            textBox1.Text = FileOpt.Read("K1", textBox1.Text);
+            textBox2.Text = FileOpt.Read("K2", textBox2.Text);
             foreach (CheckBox box in OptionBoxes)
             {
                 box.Checked = bool.Parse(FileOpt.Read(box.Name, box.Checked.ToString()));
@@ -49,6 +51,8 @@ namespace ELTEST
             FileOpt.Write("YSub2", YSub2.ToString(CultureInfo.InvariantCulture));
             FileOpt.Write("Rotate", Rotate.ToString(CultureInfo.InvariantCulture));
             FileOpt.Write("Rotate2", Rotate2.ToString(CultureInfo.InvariantCulture));
+            FileOpt.Write("K1", textBox1.Text);
+            FileOpt.Write("K2", textBox2.Text);
             foreach (CheckBox box in OptionBoxes)
             {
                 FileOpt.Write(box.Name, box.Checked.ToString());

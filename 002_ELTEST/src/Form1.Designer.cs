@@ -927,6 +927,7 @@ namespace ELTEST
             this.cbAutoBarcode.Location = new System.Drawing.Point(6, 585);
             this.cbAutoBarcode.Name = "cbAutoBarcode";
             this.cbAutoBarcode.Text = "Auto barcode";
+            this.cbAutoBarcode.CheckedChanged += new System.EventHandler(this.cbAutoBarcode_CheckedChanged);
             // 
             // cbkeyin
             // 

@@ -13,14 +13,31 @@ namespace ELTEST
             string port = ComPort;
             switch (PLCType)
             {
-                case "COM": PLCCtl = new CPLCControlCom(); break;
-                case "JQ": PLCCtl = new CPLCControlJQ(); break;
-                case "JL": PLCCtl = new CPLCControlJL(); break;
-                case "OPT": PLCCtl = new CPLCControlOPT(); break;
-                case "PEID": PLCCtl = new CPLCControlPEID(); break;
-                case "BSTCP": PLCCtl = new CPLCControlBSTCP(); port = IPADDR; break;
-                case "SCIO": PLCCtl = new CPLCControlSCIO(); break;
-                default: PLCCtl = new CPLCControlDIO(); break;
+                case "COM":
+                    PLCCtl = new CPLCControlCom();
+                    break;
+                case "JQ":
+                    PLCCtl = new CPLCControlJQ();
+                    break;
+                case "JL":
+                    PLCCtl = new CPLCControlJL();
+                    break;
+                case "OPT":
+                    PLCCtl = new CPLCControlOPT();
+                    break;
+                case "PEID":
+                    PLCCtl = new CPLCControlPEID();
+                    break;
+                case "BSTCP":
+                    PLCCtl = new CPLCControlBSTCP();
+                    port = IPADDR;
+                    break;
+                case "SCIO":
+                    PLCCtl = new CPLCControlSCIO();
+                    break;
+                default:
+                    PLCCtl = new CPLCControlDIO();
+                    break;
             }
             if (PLCCtl.OpenCom(port) == 1)
             {
@@ -32,17 +49,22 @@ namespace ELTEST
             }
         }
         /// <summary>
-        /// A scanned code goes into the SN box and starts the shot; the timer stays off until
-        /// timerSnap_Tick clears the code and restarts it after the shot.
+        /// A scanned code goes into the SN box without its line end and starts the shot; the timer
+        /// stays off until timerSnap_Tick clears the code and restarts it after the shot.
         /// </summary>
         private void timerAutoBarcode_Tick(object sender, EventArgs e)
         {
             if (CBarCodeControl.BarCode != "")
             {
                 timerAutoBarcode.Enabled = false;
-                tbModuleID.Text = CBarCodeControl.BarCode;
+                tbModuleID.Text = CBarCodeControl.BarCode.TrimEnd('\r', '\n');
                 btphoto_Click(sender, e);
             }
+        }
+        private void cbAutoBarcode_CheckedChanged(object sender, EventArgs e)
+        {
+            CBarCodeControl.BarCode = "";
+            timerAutoBarcode.Enabled = cbAutoBarcode.Checked;
         }
     }
 }

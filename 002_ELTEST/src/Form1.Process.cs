@@ -272,10 +272,11 @@ namespace ELTEST
             }
             ReplaceBitmapOptItem(WritePixels(Dst, Width, Height));
         }
-        //剪切: bRecord 把选框记为 cutRect, 以后每次拍照都剪切到它; Margin 向外扩展的点数
+        //剪切: bRecord 按选框剪切显示的图像, 并把它在整幅图像中的位置记为 cutRect, 以后每次拍照都剪切到它; Margin 向外扩展的点数
         private void CutImg(int Margin, bool bRecord)
         {
             Bitmap Src = listBitmapOpt.SrcPhoto;
+            Rectangle Cut = Rectangle.Empty;
             if (bRecord)
             {
                 Rectangle r = (Rectangle)SelectBmpSRect;
@@ -292,6 +293,7 @@ namespace ELTEST
                     oy = (photoBox.ClientSize.Height - Src.Height / sy) / 2;
                 }
                 r = Rectangle.Round(new RectangleF((r.X - ox) * sx, (r.Y - oy) * sy, r.Width * sx, r.Height * sy));
+                Cut = r;
                 if (UsecutRect)
                 {
                     r.Offset(((Rectangle)cutRect).Location);
@@ -303,7 +305,10 @@ namespace ELTEST
             {
                 return;
             }
-            Rectangle Cut = (Rectangle)cutRect;
+            if (!bRecord)
+            {
+                Cut = (Rectangle)cutRect;
+            }
             Cut.Inflate(Margin, Margin);
             Cut.Intersect(new Rectangle(0, 0, Src.Width, Src.Height));
             if (Cut.Width > 0 && Cut.Height > 0)

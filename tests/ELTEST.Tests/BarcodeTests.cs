@@ -1,5 +1,5 @@
 using System;
-using System.Threading;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,8 +8,9 @@ namespace ELTEST.Tests
     public class BarcodeTests
     {
         [Fact]
-        public void ScannedCodeFillsTheSNBoxAndStartsTheShotAndErrorIsIgnored()
+        public void ScannedCodeFillsTheSNBoxWithoutItsLineEndAndTheShotSavesItAndErrorIsIgnored()
         {
+            string saveDir = Path.Combine(Path.GetTempPath(), "eltest-barcode-" + Guid.NewGuid().ToString("N"));
             using (var scanner = new Pty("COM4"))
             {
                 // The reader's stop flag is static and set again only after its thread starts, so
@@ -19,24 +20,24 @@ namespace ELTEST.Tests
                 form.Show();
                 try
                 {
+                    UI.Get<TextBox>(form, "tbSavePath").Text = saveDir;
+                    UI.Get<CheckBox>(form, "cbTimeSave").Checked = false;
+                    UI.Get<CheckBox>(form, "cbAutoBarcode").Checked = true;
+                    UI.Call(form, "btSearch_Click", null, EventArgs.Empty);
+                    UI.Call(form, "btconnect_Click_1", null, EventArgs.Empty);
                     Assert.True(UI.Pump(() => CBarCodeControl.Com.SpComm.IsOpen, 3000));
-                    // As timerSnap_Tick leaves it after a shot with cbAutoBarcode ticked.
-                    var timer = UI.Get<System.Windows.Forms.Timer>(form, "timerAutoBarcode");
-                    timer.Enabled = true;
+                    var sn = UI.Get<ToolStripTextBox>(form, "tbModuleID");
                     scanner.Peer.Write("ERROR");
-                    Thread.Sleep(300);
-                    UI.Call(form, "timerAutoBarcode_Tick", null, EventArgs.Empty);
-                    Assert.Equal("", UI.Get<ToolStripTextBox>(form, "tbModuleID").Text);
-                    Assert.True(timer.Enabled);
-                    scanner.Peer.Write("M002");
-                    Assert.True(SpinWait.SpinUntil(() => CBarCodeControl.BarCode == "M002", 3000));
-                    LineTests.AssertShotStarts(form, "timerAutoBarcode_Tick");
-                    Assert.Equal("M002", UI.Get<ToolStripTextBox>(form, "tbModuleID").Text);
-                    Assert.False(timer.Enabled);
+                    Assert.False(UI.Pump(() => sn.Text != "", 500));
+                    scanner.Peer.Write("B001\r\n");
+                    Assert.True(UI.Pump(() => File.Exists(Path.Combine(saveDir, "Normal", "B001.jpg")), 10000));
+                    // The box is emptied after the save; the log tells what it held.
+                    Assert.Equal("B001Save succeed", UI.Get<ListView>(form, "lbinfo").Items[0].Text);
                 }
                 finally
                 {
                     form.Close();
+                    if (Directory.Exists(saveDir)) Directory.Delete(saveDir, true);
                 }
                 Assert.True(UI.Get<CBarCodeControl>(form, "BarCodeCtrl").BarCode_Thread.Join(3000));
             }

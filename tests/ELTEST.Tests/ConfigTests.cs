@@ -65,6 +65,8 @@ namespace ELTEST.Tests
             {
                 UI.Get<TextBox>(form, "tbSavePath").Text = "/tmp/elsave";
                 UI.Get<TextBox>(form, "tbFontSize").Text = "33";
+                UI.Get<TextBox>(form, "textBox1").Text = "0.1";
+                UI.Get<TextBox>(form, "textBox2").Text = "0.05";
                 bool timeSave = !UI.Get<CheckBox>(form, "cbTimeSave").Checked;
                 UI.Get<CheckBox>(form, "cbTimeSave").Checked = timeSave;
                 UI.Call(form, "btSave_Click", null, EventArgs.Empty);
@@ -72,6 +74,8 @@ namespace ELTEST.Tests
                 form = Open();
                 Assert.Equal("/tmp/elsave", UI.Get<ToolStripTextBox>(form, "tsbPath").Text);
                 Assert.Equal("33", UI.Get<TextBox>(form, "tbFontSize").Text);
+                Assert.Equal("0.1", UI.Get<TextBox>(form, "textBox1").Text);
+                Assert.Equal("0.05", UI.Get<TextBox>(form, "textBox2").Text);
                 Assert.Equal(timeSave, UI.Get<CheckBox>(form, "cbTimeSave").Checked);
             }
             finally

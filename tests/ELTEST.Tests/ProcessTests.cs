@@ -145,17 +145,23 @@ namespace ELTEST.Tests
             Assert.Single(Steps(form));
         });
 
+        /// <summary>Ctrl-drags from (x0, y0) to (x1, y1) on a box the shown picture's size, then 剪切显示.</summary>
+        static void Crop(Form1 form, int x0, int y0, int x1, int y1)
+        {
+            var box = UI.Get<PictureBox>(form, "photoBox");
+            box.Size = Shown(form).Size;
+            UI.Call(form, "photoBox_KeyDown", box, new KeyEventArgs(Keys.Control | Keys.ControlKey));
+            UI.Call(form, "photoBox_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0));
+            UI.Call(form, "photoBox_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            UI.Call(form, "photoBox_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            UI.Call(form, "剪切显示ToolStripMenuItem_Click", null, EventArgs.Empty);
+        }
+
         [Fact]
         public void Job9_CtrlDragAndCutCropThisAndLaterCapturesUntilCancelled() => WithForm(form =>
         {
             Capture(form, false);
-            var box = UI.Get<PictureBox>(form, "photoBox");
-            box.Size = new Size(64, 16);
-            UI.Call(form, "photoBox_KeyDown", box, new KeyEventArgs(Keys.Control | Keys.ControlKey));
-            UI.Call(form, "photoBox_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 40, 12, 0));
-            UI.Call(form, "photoBox_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 1, 8, 2, 0));
-            UI.Call(form, "photoBox_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, 8, 2, 0));
-            UI.Call(form, "剪切显示ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Crop(form, 40, 12, 8, 2);
             Assert.Equal(new Size(32, 10), Shown(form).Size);
             Assert.Equal(32, At(form, 0, 0));
             Capture(form, false);
@@ -163,6 +169,19 @@ namespace ELTEST.Tests
             UI.Call(form, "取消剪切ToolStripMenuItem_Click", null, EventArgs.Empty);
             Capture(form, false);
             Assert.Equal(new Size(64, 16), Shown(form).Size);
+        });
+
+        [Fact]
+        public void ASecondCropCutsTheCroppedPictureWhereSelectedAndLaterCapturesTheSame() => WithForm(form =>
+        {
+            Capture(form, false);
+            Crop(form, 8, 2, 40, 12);
+            Crop(form, 10, 2, 30, 8);   // x 18..38, y 4..10 of the whole shot
+            Assert.Equal(new Size(20, 6), Shown(form).Size);
+            Assert.Equal(72, At(form, 0, 0));
+            Capture(form, false);
+            Assert.Equal(new Size(20, 6), Shown(form).Size);
+            Assert.Equal(72, At(form, 0, 0));
         });
     }
 }

@@ -126,6 +126,18 @@ namespace ELTEST.Tests
         }
 
         [Fact]
+        public void ABrightnessStepAfterBadPieceGivesABrighterPicture()
+        {
+            var form = StartWithPicture();
+            int before = ((Bitmap)Shown(form)).GetPixel(5, 5).R;
+            Menu(form, "坏片ToolStripMenuItem").PerformClick();
+            UI.Get<TrackBar>(form, "trbBrightness").Value = 30;
+            UI.Call(form, "trbBrightness_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Equal(before + 30, ((Bitmap)Shown(form)).GetPixel(5, 5).R);
+            form.Close();
+        }
+
+        [Fact]
         public void ConfigButtonHidesThePanelThenShowsThePictureListPage()
         {
             var form = Start();
