@@ -61,6 +61,9 @@ namespace ELTEST
                 btphoto_Click(sender, e);
             }
         }
+        /// <summary>
+        /// Ticking Auto barcode drops any earlier code and waits for the next one; unticking stops waiting.
+        /// </summary>
         private void cbAutoBarcode_CheckedChanged(object sender, EventArgs e)
         {
             CBarCodeControl.BarCode = "";

@@ -276,7 +276,7 @@ namespace ELTEST
         private void CutImg(int Margin, bool bRecord)
         {
             Bitmap Src = listBitmapOpt.SrcPhoto;
-            Rectangle Cut = Rectangle.Empty;
+            Rectangle Cut = UsecutRect ? (Rectangle)cutRect : Rectangle.Empty;
             if (bRecord)
             {
                 Rectangle r = (Rectangle)SelectBmpSRect;
@@ -304,10 +304,6 @@ namespace ELTEST
             if (!UsecutRect)
             {
                 return;
-            }
-            if (!bRecord)
-            {
-                Cut = (Rectangle)cutRect;
             }
             Cut.Inflate(Margin, Margin);
             Cut.Intersect(new Rectangle(0, 0, Src.Width, Src.Height));
