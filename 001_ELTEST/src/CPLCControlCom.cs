@@ -75,9 +75,9 @@ namespace ELTEST
                             }
                         }
                     }
-                    bBusy= false;
                     intRtn = 0;
                 }
+                bBusy= false;
             }
         return intRtn;
         }
@@ -105,7 +105,7 @@ namespace ELTEST
                     if (strRtn != "")
                     {
                         bBusy = false;
-                        if (strRtn.Contains("5"))
+                        if (strRtn.Contains("6"))
                         {
                             intRtn = 1;
                             break;
@@ -190,9 +190,9 @@ namespace ELTEST
                             }
                         }
                     }
-                    bBusy = false;
                     intRtn = 0;
                 }
+                bBusy = false;
             }
             return intRtn;
         }
@@ -289,9 +289,9 @@ namespace ELTEST
                     strRtn = PLCCom.Read();
                     if (strRtn != "")
                     {
-                        bBusy = false;
                         if (strRtn.Contains("3"))
                         {
+                            bBusy = false;
                             intRtn = 1;
                             break;
                         }

@@ -144,7 +144,9 @@ namespace ELTEST
 
         private void PhotoAnalysis_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            tbModuleID.Text += e.KeyValue;
+            // Letter and digit keys have the character's own code; other keys add nothing.
+            if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.Z)
+                tbModuleID.Text += (char)e.KeyCode;
         }
 
         private void PhotoAnalysis_Enter(object sender, EventArgs e)
@@ -265,7 +267,9 @@ namespace ELTEST
         {
             int i;
             // Zoom factor is an integer: white 200 and black 70 give 260/130 = 2. A gap over 260
-            // gives 0 and collapses the picture, and equal levels divide by zero.
+            // gives 0 and collapses the picture; equal levels leave it as it is.
+            if (trbWhite.Value == trbBlack.Value)
+                return;
             i = 260 / (trbWhite.Value - trbBlack.Value);
             pbHisImg.Height = (i * 190);
             pbHisImg.Width = (i * 260);
@@ -377,9 +381,10 @@ namespace ELTEST
             path2 = datepath + @"\Normal\" + listBoxOldImg.SelectedItem + ".jpg";
             if (File.Exists(path2))
             {
-                // The bitmap keeps the file open while the image is alive, and the image shown
-                // before is not disposed.
-                Bitmap img = new Bitmap(File.OpenRead(path2));
+                // Read through memory, so the file is not kept open; the image shown before is
+                // disposed.
+                Bitmap img = new Bitmap(new MemoryStream(File.ReadAllBytes(path2)));
+                pictureBoxold.Image?.Dispose();
                 pictureBoxold.Image = img;
             }
             else
@@ -389,7 +394,8 @@ namespace ELTEST
                     temppath = datepath + @"\" + lvClassify.Items[i].Text + @"\" + listBoxOldImg.SelectedItem + ".jpg";
                     if (File.Exists(temppath))
                     {
-                        Bitmap img = new Bitmap(File.OpenRead(temppath));
+                        Bitmap img = new Bitmap(new MemoryStream(File.ReadAllBytes(temppath)));
+                        pictureBoxold.Image?.Dispose();
                         pictureBoxold.Image = img;
                         break;
                     }
@@ -402,6 +408,7 @@ namespace ELTEST
             ELImgView view = null;
             view = new ELImgView(pictureBoxold.Image);
             view.ShowDialog();
+            view.Dispose();
         }
 
         private void frameFormatGrpBox_Enter(object sender, EventArgs e)
@@ -426,8 +433,8 @@ namespace ELTEST
         }
 
         /// <summary>
-        /// A right click on a class opens a colour picker. The chosen colour is applied even when
-        /// the dialog is cancelled; it then keeps the dialog's initial colour.
+        /// A right click on a class opens a colour picker. The chosen colour is applied unless the
+        /// dialog is cancelled.
         /// </summary>
         private void lvClassify_MouseUp(object sender, MouseEventArgs e)
         {
@@ -446,7 +453,8 @@ namespace ELTEST
             {
                 using (cd = new ColorDialog())
                 {
-                    cd.ShowDialog();
+                    if (cd.ShowDialog() != DialogResult.OK)
+                        return;
                     c = cd.Color;
                     lvClassify.Items[i].BackColor = c;
                 }
@@ -481,6 +489,7 @@ namespace ELTEST
                 rect = new Rectangle(0, 0, Source.Width, Source.Height);
 
                 gs.DrawImage(Source, rect);
+                gs.Dispose();
 
                 ReplaceBitmapOptItem((Bitmap)Target);
             }
@@ -706,9 +715,14 @@ namespace ELTEST
 
             AddImgFont(ntempimg);
 
-            using (Stream file = File.Create(Path)) ntempimg.Save(file, ImageFormat.Jpeg);
-
-            ntempimg?.Dispose();
+            try
+            {
+                using (Stream file = File.Create(Path)) ntempimg.Save(file, ImageFormat.Jpeg);
+            }
+            finally
+            {
+                ntempimg?.Dispose();
+            }
         }
 
         /// <summary>

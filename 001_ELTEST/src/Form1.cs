@@ -111,6 +111,8 @@ namespace ELTEST
             UsingCamera = null;
             // The null-conditional call skips a driver that was never created or has already been
             // released.
+            Rs140Camera?.Dispose();
+            Rs140Camera = null;
             Rs600Camera?.Dispose();
             Rs600Camera = null;
             QHY8Camera?.Dispose();

@@ -18,11 +18,14 @@ namespace ELTEST
         {
             // Com must exist before the thread starts, because the loop reads Com straight away.
             Com = new CBarCodeCom();
+            Com.SpComm.PortName = "COM4";
+            // The flag is cleared before the thread starts, so a reader made after an earlier one
+            // was stopped does not stop at once.
+            bBCTerminat = false;
             // A new thread is a foreground thread by default, so the process keeps running until
             // Stop sets bBCTerminat.
             BarCode_Thread = new Thread(new ThreadStart(BarCode_ThreadProc));
             BarCode_Thread.Start(); 
-            bBCTerminat = false;
             BarCode = "";
         }
         public int OpenCom(string cPort) //打开串口
@@ -45,12 +48,13 @@ namespace ELTEST
         }
        
         /// <summary>
-        /// Disposing closes the port but does not end the loop; call Stop for that.
+        /// Disposing ends the loop as Stop does, then releases the port.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
+                Stop();
                 ReleaseManaged();
             }
         }
@@ -58,13 +62,13 @@ namespace ELTEST
         {
             string tmpBCRecBuf = null;
             tmpBCRecBuf = "";
-            // While the port is closed, it retries COM4 every 200 ms, whatever port OpenCom was
-            // given.
+            // While the port is closed, it retries the last port named (COM4 until OpenCom names
+            // another) every 200 ms.
             while (bBCTerminat == false)
             {
                 if (Com.SpComm.IsOpen == false)  //是否打开串口
                 {
-                    Com.Open("COM4");
+                    Com.Open(Com.SpComm.PortName);
                     Thread.Sleep(200);
                 }
                 else
@@ -82,8 +86,10 @@ namespace ELTEST
         }
         public int Stop()  //停止接收
         {
-            Com.Close();
+            // The loop is ended before the port is closed, so it cannot open the port again.
             bBCTerminat = true;
+            BarCode_Thread.Join();
+            Com.Close();
             return 0;
 
         }

@@ -79,12 +79,12 @@ namespace ELTEST
             if (bBusy == true) return ret;
             else bBusy = true;
 
-            // Returns 0 on every path, so callers never see a wait signal from this adapter.
+            // Like the other outputs: 1 when the request "9" is written, 0 when the write fails.
             if (PLCCom.Write("9") == 0x01)
             {
-                bBusy = false;
-                ret = 0x00;
+                ret = 0x01;
             }
+            bBusy = false;
             return ret;
         }
         public override int SetWaitGo()

@@ -48,9 +48,9 @@ namespace ELTEST
                         return ret;
                     }
                 }
-                bBusy = false;
                 ret = 0x00;
             }
+            bBusy = false;
             return ret;
         }
         public override int SetResultOK()
@@ -93,7 +93,7 @@ namespace ELTEST
             else bBusy = true;
 
             PLCCom.Write("6");
-            // This also waits for "5", as SetResultOK does, for up to about 2 s.
+            // This waits for its own "6", as SetResultOK does for "5", for up to about 2 s.
             for (int i = 0; i < 20; i++)
             {
                 System.Threading.Thread.Sleep(100);
@@ -101,7 +101,7 @@ namespace ELTEST
                 if (sRead != "")
                 {
                     bBusy = false;
-                    if (sRead.Contains("5")) { ret = 0x01; }
+                    if (sRead.Contains("6")) { ret = 0x01; }
                     else continue;
                     break;
                 }
@@ -215,8 +215,7 @@ namespace ELTEST
                 sRead = PLCCom.Read();
                 if (sRead != "")
                 {
-                    bBusy = false;
-                    if (sRead.Contains("3")) { ret = 0x01; }
+                    if (sRead.Contains("3")) { bBusy = false; ret = 0x01; }
                     else continue;
                     break;
                 }

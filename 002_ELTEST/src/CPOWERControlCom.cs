@@ -5,7 +5,7 @@ namespace ELTEST
 { 
     /// <summary>
     /// Drives the lab power supply over the serial link in PLCCom; every command call returns 0 and
-    /// sends nothing while bBusy is set, and otherwise returns 1.
+    /// sends nothing while bBusy is set, and otherwise returns 1 (GetIV 0 when no reading came).
     /// </summary>
     class CPOWERControlCom : IDisposable
     {
@@ -133,15 +133,14 @@ namespace ELTEST
                 if (outStr != "")
                 {
                     bBusy = false;
-                    if (outStr.Contains("E+"))
+                    if (outStr.Contains("E+") && outStr.Contains(","))
                     {
-                        // The reply is "voltage,current". The current is taken as the same number
-                        // of characters as the voltage field. Example: "1.200E+01,3.400E+00" gives
-                        // a=9, so V=12.0 and I=3.4.
+                        // The reply is "voltage,current". Example: "1.200E+01,3.4E+00" gives V=12.0
+                        // and I=3.4.
                         a = outStr.IndexOf(",");
                         str2 = outStr.Substring(0, a);
                         *V = Convert.ToDouble(str2);
-                        str1 = outStr.Substring(a + 1, a);
+                        str1 = outStr.Split(',')[1];
                         *I = Convert.ToDouble(str1);
 
                         return 1;
@@ -149,7 +148,7 @@ namespace ELTEST
                 }
             }
             bBusy = false;
-            return 1;
+            return 0;
 
         }
         #region IDisposable Support

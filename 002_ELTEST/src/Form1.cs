@@ -34,6 +34,8 @@ namespace ELTEST
             string BasicDir = null;
             // Folder layout: the base path, then an optional folder named by the current culture's
             // short date, then "Normal" and one folder per category.
+            // An empty path, like any relative one, is taken from the program's folder.
+            SavePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SavePath);
             if (SavePath.Substring(SavePath.Length - 1) != "\\")
             {
                 SavePath += "\\";
@@ -302,6 +304,10 @@ namespace ELTEST
             catch (Exception)
             {
             }
+            finally
+            {
+                g?.Dispose();
+            }
         }
         private unsafe void GetSnapImg(Byte* ImgBuff, Bitmap SrcPhoto)
         {
@@ -358,6 +364,7 @@ namespace ELTEST
             {
                 return;
             }
+            tbSavePath.Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, tbSavePath.Text);
             if (tbSavePath.Text.Substring(tbSavePath.Text.Length - 1) != "\\")
             {
                 tbSavePath.Text += "\\";
@@ -428,6 +435,7 @@ namespace ELTEST
                 name12 = dt.ToLongDateString() + " " + dt.Hour + "H" + dt.Minute + "M" + dt.Second + "S";
                 DeleteImgName = ImgBaseDir + "\\Normal\\" + name12 + ".jpg";
                 SaveImage(DeleteImgName);
+                OldSN = name12;
             }
         }
         private void ConnectCamera()
@@ -572,6 +580,7 @@ namespace ELTEST
             ELImgView _imgview = null;
             _imgview = new ELImgView(photoBox.Image);
             _imgview.ShowDialog();
+            _imgview.Dispose();
         }
         private void cbCamera_SelectedValueChanged(object sender, EventArgs e)
         {
@@ -671,6 +680,9 @@ namespace ELTEST
         }
         private void OnPhotoOpen()
         {
+            // A new picture is not the one saved before: until it is saved, filing it deletes no
+            // Normal copy.
+            DeleteImgName = "";
             btReduction.Enabled = true;
             trbThreshold.Enabled = true;
             trbBrightness.Enabled = true;
@@ -725,7 +737,7 @@ namespace ELTEST
                     // down here. That only happens on a successful shot.
                     PLCCtl.SetResetDown();
 
-                    if (cbAutoMode != null)
+                    if (cbAutoMode.Checked)
                     {
                         btResetGo.Enabled = true;
                     }
@@ -764,14 +776,15 @@ namespace ELTEST
                 {
                     btsucc.Enabled = true;
                     btFail.Enabled = true;
-                    if (cbAutoMode != null)
+                    if (cbAutoMode.Checked)
                     {
                         btResetGo.Enabled = true;
                     }
                 }
                 else
                 {
-                    btsucc_Click(sender, e);
+                    // Without a picture the module is failed.
+                    btFail_Click(sender, e);
                     btFail.Enabled = true;
                 }
                 this.WriteInfo("Shoot failed", 1);
@@ -987,6 +1000,7 @@ namespace ELTEST
                 }
                 return;
             }
+            tbSavePath.Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, tbSavePath.Text);
             if (tbSavePath.Text.Substring(tbSavePath.Text.Length - 1) != "\\")
             {
                 tbSavePath.Text += "\\";
@@ -1006,9 +1020,9 @@ namespace ELTEST
                     // Reuses the "(n)" suffix of the Normal file name so the defect copy matches
                     // it. For example, "...\Normal\SN(2).jpg" gives "(2)" and the copy becomes
                     // "SN(2).jpg". A name without a suffix leaves StrCrack empty.
-                    leftflot = DeleteImgName.IndexOf("(");
-                    rightflot = DeleteImgName.IndexOf(")");
-                    if (leftflot > 0)
+                    leftflot = DeleteImgName.LastIndexOf("(");
+                    rightflot = DeleteImgName.LastIndexOf(")");
+                    if (leftflot > DeleteImgName.LastIndexOf("\\"))
                     {
                         StrCrack = DeleteImgName.Substring(leftflot, rightflot - leftflot + 1);
                     }
@@ -1040,6 +1054,7 @@ namespace ELTEST
                 // The selection rectangle is drawn only while Ctrl is held.
                 SelectBmpGraphics = photoBox.CreateGraphics();
                 SelectBmpGraphics.DrawRectangle(SelectBmpPen, (Rectangle)SelectBmpSRect);
+                SelectBmpGraphics.Dispose();
                 SelectBmpGraphics = null;
             }
         }

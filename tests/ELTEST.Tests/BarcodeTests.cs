@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.IO.Ports;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,9 +15,6 @@ namespace ELTEST.Tests
             string saveDir = Path.Combine(Path.GetTempPath(), "eltest-barcode-" + Guid.NewGuid().ToString("N"));
             using (var scanner = new Pty("COM4"))
             {
-                // The reader's stop flag is static and set again only after its thread starts, so
-                // a reader made after an earlier window closed would stop at once.
-                CBarCodeControl.bBCTerminat = false;
                 var form = new Form1();
                 form.Show();
                 try
@@ -40,6 +39,23 @@ namespace ELTEST.Tests
                     if (Directory.Exists(saveDir)) Directory.Delete(saveDir, true);
                 }
                 Assert.True(UI.Get<CBarCodeControl>(form, "BarCodeCtrl").BarCode_Thread.Join(3000));
+            }
+        }
+
+        [Fact]
+        public void ReaderReopensTheNamedPortAndDisposeEndsItWithThePortClosed()
+        {
+            using (var scanner = new Pty("COM6"))
+            {
+                CBarCodeControl.bBCTerminat = true; // as after an earlier reader was stopped
+                var reader = new CBarCodeControl();
+                Assert.Equal(1, reader.OpenCom("COM6"));
+                CBarCodeControl.Com.Close();
+                Assert.True(SpinWait.SpinUntil(() => CBarCodeControl.Com.SpComm.IsOpen, 2000));
+                SerialPort port = CBarCodeControl.Com.SpComm;
+                reader.Dispose();
+                Assert.False(reader.BarCode_Thread.IsAlive);
+                Assert.False(port.IsOpen);
             }
         }
     }

@@ -120,12 +120,24 @@ namespace ELTEST.Tests
             Shoot("");
             Assert.Equal(3, Directory.GetFiles(Path.Combine(SaveDir, "Normal")).Length);
             Assert.Equal(new object[] { "M001(1)", "M001" }, UI.Get<ListBox>(form, "listBoxOldImg").Items.Cast<object>());
+
+            // An empty save path is the program's folder.
+            string program = AppDomain.CurrentDomain.BaseDirectory;
+            UI.Get<TextBox>(form, "tbSavePath").Text = "";
+            Shoot("M009");
+            Assert.True(File.Exists(Path.Combine(program, "Normal", "M009.jpg")));
+            foreach (ListViewItem folder in UI.Get<ListView>(form, "lvClassify").Items)
+                Directory.Delete(Path.Combine(program, folder.Text));
+            Directory.Delete(Path.Combine(program, "Normal"), true);
         }
 
         [Fact]
-        public void ShootWithoutCameraFails()
+        public void ShootWithoutCameraFailsAndAutoOutputFailsTheModule()
         {
+            File.Delete("COM3.out");
+            UI.Get<CheckBox>(form, "cbAutoOut").Checked = true;
             Assert.Null(Shoot("M001"));
+            Assert.Equal(new[] { "8", "0" }, File.ReadAllLines("COM3.out"));
             Assert.Equal("Shoot failed", LastInfo());
             Assert.True(UI.Get<Button>(form, "btphoto").Enabled);
         }
@@ -142,6 +154,19 @@ namespace ELTEST.Tests
             Assert.True(File.Exists(Path.Combine(SaveDir, classes.Items[0].Text, "M002.jpg")));
             Assert.True(File.Exists(Path.Combine(SaveDir, classes.Items[1].Text, "M002.jpg")));
             Assert.False(File.Exists(Normal("M002.jpg")));
+
+            // A picture without SN is filed under its own name, not the SN before it.
+            Shoot("");
+            classes.Items[0].Checked = true;
+            UI.Call(form, "button1_Click", null, EventArgs.Empty);
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(SaveDir, classes.Items[0].Text)).Length);
+            // A picture only shown (photo front) removes no Normal copy when filed.
+            Shoot("M005");
+            UI.Get<CheckBox>(form, "cbPhotofront").Checked = true;
+            Shoot("M006");
+            classes.Items[1].Checked = true;
+            UI.Call(form, "button1_Click", null, EventArgs.Empty);
+            Assert.True(File.Exists(Normal("M005.jpg")));
         }
 
         [Fact]

@@ -81,6 +81,12 @@ namespace ELTEST.Tests
                 File.WriteAllText("COM3.in", "1");
                 AssertShotStarts(form, "timerAutoPhoto_Tick");
                 Assert.False(timer.Enabled);
+                // The wait request: a failed write gives 0 and leaves the card free, a written one 1.
+                var dio = new CPLCControlDIO();
+                Assert.Equal(0, dio.GetWaitSignal());
+                dio.PLCCom.Open("COM3");
+                Assert.Equal(1, dio.GetWaitSignal());
+                Assert.Equal("9", File.ReadAllLines("COM3.out").Last());
             }
             finally
             {
@@ -118,6 +124,16 @@ namespace ELTEST.Tests
                 pty.Peer.Write("G2");
                 Assert.Equal(1, com.GetArrivalSignal());
                 Assert.Equal("G", pty.Sent());
+                // A write that fails once does not leave the next command turned away as busy,
+                // and the echo of the OK code "6" ends the wait at once.
+                com.PLCCom.SpComm.Close();
+                Assert.Equal(0, com.GetArrivalSignal());
+                com.PLCCom.SpComm.Open();
+                pty.Peer.Write("6");
+                var watch = Stopwatch.StartNew();
+                Assert.Equal(1, com.SetResultOK());
+                Assert.True(watch.ElapsedMilliseconds < 1000);
+                Assert.Equal("6", pty.Sent());
                 com.bBusy = true;
                 Assert.Equal(0, com.SetResultOK());
                 Assert.Equal("", pty.Sent());
@@ -128,6 +144,14 @@ namespace ELTEST.Tests
                 pty.Peer.Write("2");
                 Assert.Equal(3, jq.GetArrivalSignal());
                 Assert.Equal("G", pty.Sent());
+                jq.PLCCom.SpComm.Close();
+                Assert.Equal(0, jq.GetArrivalSignal());
+                jq.PLCCom.SpComm.Open();
+                pty.Peer.Write("6");
+                watch.Restart();
+                Assert.Equal(1, jq.SetResultNG());
+                Assert.True(watch.ElapsedMilliseconds < 1000);
+                Assert.Equal("6", pty.Sent());
                 // The wait request goes out every 200 ms until the line echoes it.
                 Task.Run(() => { pty.Peer.ReadChar(); pty.Peer.ReadChar(); pty.Peer.Write("2"); });
                 Assert.Equal(1, jq.GetWaitSignal());
@@ -205,12 +229,13 @@ namespace ELTEST.Tests
                 Assert.Equal(1, power.OpenCom("COM5"));
                 Assert.Equal(1, power.PowerOn());
                 Assert.Equal("A007SYSTem:REMote\n\rA007SYSTem:REMote\n\rA007OUTP 1\n\rA007OUTP 1\n\r", pty.Sent());
-                pty.Peer.Write("1.200E+01,3.400E+00");
+                pty.Peer.Write("1.200E+01,3.4E+00");
                 double current, voltage;
                 Assert.Equal(1, power.GetIV(&current, &voltage));
                 Assert.Equal(12.0, voltage);
                 Assert.Equal(3.4, current);
                 Assert.Equal("A007FETC?\n\r", pty.Sent());
+                Assert.Equal(0, power.GetIV(&current, &voltage));
             }
         }
     }

@@ -127,6 +127,9 @@ namespace ELTEST.Tests
                 Assert.Equal(Color.White.ToArgb(), graph.GetPixel(150 * 260 / 256, 188).ToArgb());
                 UI.Call(form, "buttonBig_Click", null, EventArgs.Empty);
                 Assert.Equal(520, his.Width);
+                Slide(form, "trbWhite", 50);
+                UI.Call(form, "buttonBig_Click", null, EventArgs.Empty);
+                Assert.Equal(520, his.Width);
             }
             finally { ElApi.BlackLevel = 0; ElApi.WhiteLevel = 255; }
         });

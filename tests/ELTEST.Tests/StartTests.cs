@@ -9,7 +9,6 @@ namespace ELTEST.Tests
         [Fact]
         public void WindowOpensAndClosingReleasesTheBarcodeReader()
         {
-            CBarCodeControl.bBCTerminat = false;
             var form = new Form1();
             form.Show();
             UI.Pump(() => form.Visible, 2000);

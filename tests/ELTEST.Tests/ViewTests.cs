@@ -138,6 +138,16 @@ namespace ELTEST.Tests
         }
 
         [Fact]
+        public void KeysOnTheAnalysisPageTypeTheirCharactersIntoTheSNBox()
+        {
+            var form = Start();
+            foreach (Keys key in new[] { Keys.ShiftKey | Keys.Shift, Keys.A | Keys.Shift, Keys.D1 })
+                UI.Call(form, "PhotoAnalysis_PreviewKeyDown", null, new PreviewKeyDownEventArgs(key));
+            Assert.Equal("A1", UI.Get<ToolStripTextBox>(form, "tbModuleID").Text);
+            form.Close();
+        }
+
+        [Fact]
         public void ConfigButtonHidesThePanelThenShowsThePictureListPage()
         {
             var form = Start();
