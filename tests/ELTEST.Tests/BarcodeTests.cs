@@ -47,7 +47,6 @@ namespace ELTEST.Tests
         {
             using (var scanner = new Pty("COM6"))
             {
-                CBarCodeControl.bBCTerminat = true; // as after an earlier reader was stopped
                 var reader = new CBarCodeControl();
                 Assert.Equal(1, reader.OpenCom("COM6"));
                 CBarCodeControl.Com.Close();

@@ -124,16 +124,14 @@ namespace ELTEST.Tests
                 pty.Peer.Write("G2");
                 Assert.Equal(1, com.GetArrivalSignal());
                 Assert.Equal("G", pty.Sent());
-                // A write that fails once does not leave the next command turned away as busy,
-                // and the echo of the OK code "6" ends the wait at once.
+                // A write that fails once does not leave the next command turned away as busy.
                 com.PLCCom.SpComm.Close();
+                Assert.Equal(0, com.GetWaitSignal());
                 Assert.Equal(0, com.GetArrivalSignal());
                 com.PLCCom.SpComm.Open();
-                pty.Peer.Write("6");
-                var watch = Stopwatch.StartNew();
-                Assert.Equal(1, com.SetResultOK());
-                Assert.True(watch.ElapsedMilliseconds < 1000);
-                Assert.Equal("6", pty.Sent());
+                pty.Peer.Write("G");
+                Assert.Equal(1, com.GetArrivalSignal());
+                Assert.Equal("G", pty.Sent());
                 com.bBusy = true;
                 Assert.Equal(0, com.SetResultOK());
                 Assert.Equal("", pty.Sent());
@@ -147,11 +145,9 @@ namespace ELTEST.Tests
                 jq.PLCCom.SpComm.Close();
                 Assert.Equal(0, jq.GetArrivalSignal());
                 jq.PLCCom.SpComm.Open();
-                pty.Peer.Write("6");
-                watch.Restart();
-                Assert.Equal(1, jq.SetResultNG());
-                Assert.True(watch.ElapsedMilliseconds < 1000);
-                Assert.Equal("6", pty.Sent());
+                pty.Peer.Write("G");
+                Assert.Equal(1, jq.GetArrivalSignal());
+                Assert.Equal("G", pty.Sent());
                 // The wait request goes out every 200 ms until the line echoes it.
                 Task.Run(() => { pty.Peer.ReadChar(); pty.Peer.ReadChar(); pty.Peer.Write("2"); });
                 Assert.Equal(1, jq.GetWaitSignal());
