@@ -48,7 +48,9 @@ namespace ELTEST.Tests
             using (var scanner = new Pty("COM6"))
             {
                 var reader = new CBarCodeControl();
-                Assert.Equal(1, reader.OpenCom("COM6"));
+                // The reader's loop may open the named port before OpenCom does.
+                reader.OpenCom("COM6");
+                Assert.True(SpinWait.SpinUntil(() => CBarCodeControl.Com.SpComm.IsOpen, 2000));
                 CBarCodeControl.Com.Close();
                 Assert.True(SpinWait.SpinUntil(() => CBarCodeControl.Com.SpComm.IsOpen, 2000));
                 SerialPort port = CBarCodeControl.Com.SpComm;
