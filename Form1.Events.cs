@@ -157,11 +157,11 @@ namespace ELTEST
         /// Keeps the recent-image list newest first with at most 10 entries; a name already in the
         /// list is not moved or added again.
         /// </summary>
-        private void AddRecode(string recode)
+        private void AddRecord(string record)
         {
-            if (!listBoxOldImg.Items.Contains(recode))
+            if (!listBoxOldImg.Items.Contains(record))
             {
-                listBoxOldImg.Items.Insert(0, recode);
+                listBoxOldImg.Items.Insert(0, record);
                 if (listBoxOldImg.Items.Count > 10)
                 {
                     listBoxOldImg.Items.RemoveAt(10);
@@ -500,7 +500,7 @@ namespace ELTEST
         /// 8 divides by 256 and the result stays within 0..255. srcLine[0] is weighted by 28 and
         /// srcLine[2] by 77.
         /// </summary>
-        private unsafe void ConvertGaryScanLine(byte* srcLine, byte* dstLine, int width, int srcPixBit, int dstPixBit)
+        private unsafe void ConvertGrayScanLine(byte* srcLine, byte* dstLine, int width, int srcPixBit, int dstPixBit)
         {
             // Bytes per source pixel: 32-bit input steps 4 bytes, 24-bit steps 3. Formats under 8
             // bits give a step of 0, so every output byte would repeat the first pixel.

@@ -385,7 +385,7 @@ namespace ELTEST
                 {
                     SaveImage(DeleteImgName);
                     OldSN = tbModuleID.Text;
-                    AddRecode(tbModuleID.Text);
+                    AddRecord(tbModuleID.Text);
 
                     if (File.Exists(DeleteImgName))
                     {
@@ -409,7 +409,7 @@ namespace ELTEST
                             SaveImage(DeleteImgName);
                             OldSN = tbModuleID.Text;
 
-                            AddRecode(tbModuleID.Text + "(" + i.ToString() + ")");
+                            AddRecord(tbModuleID.Text + "(" + i.ToString() + ")");
 
                             if (File.Exists(DeleteImgName))
                             {
@@ -429,13 +429,13 @@ namespace ELTEST
             else
             {
                 DateTime dt = DateTime.Now;
-                string name12;
+                string timeName;
                 // Without an SN the name is the long date plus an unpadded time, so 9:05:03 gives
                 // "9H5M3S".
-                name12 = dt.ToLongDateString() + " " + dt.Hour + "H" + dt.Minute + "M" + dt.Second + "S";
-                DeleteImgName = ImgBaseDir + "\\Normal\\" + name12 + ".jpg";
+                timeName = dt.ToLongDateString() + " " + dt.Hour + "H" + dt.Minute + "M" + dt.Second + "S";
+                DeleteImgName = ImgBaseDir + "\\Normal\\" + timeName + ".jpg";
                 SaveImage(DeleteImgName);
-                OldSN = name12;
+                OldSN = timeName;
             }
         }
         private void ConnectCamera()
@@ -981,9 +981,9 @@ namespace ELTEST
         private void button1_Click(object sender, EventArgs e)
         {
             int i;
-            string StrCrack = null;
-            int leftflot;
-            int rightflot;
+            string StrSuffix = null;
+            int leftBracket;
+            int rightBracket;
 
             btBadImgSave.Enabled = false;
             if (photoBox.Image == null)
@@ -1012,25 +1012,25 @@ namespace ELTEST
                 ImgBaseDir = tbSavePath.Text + "\\" + dt.ToShortDateString();
             }
 
-            StrCrack = "";
+            StrSuffix = "";
             for (i = 0; i < lvClassify.Items.Count; i++)
             {
                 if (lvClassify.Items[i].Checked)
                 {
                     // Reuses the "(n)" suffix of the Normal file name so the defect copy matches
                     // it. For example, "...\Normal\SN(2).jpg" gives "(2)" and the copy becomes
-                    // "SN(2).jpg". A name without a suffix leaves StrCrack empty.
-                    leftflot = DeleteImgName.LastIndexOf("(");
-                    rightflot = DeleteImgName.LastIndexOf(")");
-                    if (leftflot > DeleteImgName.LastIndexOf("\\"))
+                    // "SN(2).jpg". A name without a suffix leaves StrSuffix empty.
+                    leftBracket = DeleteImgName.LastIndexOf("(");
+                    rightBracket = DeleteImgName.LastIndexOf(")");
+                    if (leftBracket > DeleteImgName.LastIndexOf("\\"))
                     {
-                        StrCrack = DeleteImgName.Substring(leftflot, rightflot - leftflot + 1);
+                        StrSuffix = DeleteImgName.Substring(leftBracket, rightBracket - leftBracket + 1);
                     }
                     // The file name comes from OldSN because tbModuleID is cleared after the
                     // normal save. The folder name must match a category folder made by CreateDir.
-                    SaveImage(ImgBaseDir + "\\" + lvClassify.Items[i].Text + "\\" + OldSN + StrCrack + ".jpg");
+                    SaveImage(ImgBaseDir + "\\" + lvClassify.Items[i].Text + "\\" + OldSN + StrSuffix + ".jpg");
                     lvClassify.Items[i].Checked = false;
-                    WriteInfo("Image" + OldSN + StrCrack + ".jpg saveto：" + lvClassify.Items[i].Text, 0);
+                    WriteInfo("Image" + OldSN + StrSuffix + ".jpg saveto：" + lvClassify.Items[i].Text, 0);
                 }
             }
 
