@@ -41,10 +41,7 @@ namespace ELTEST
         private void ReleaseManaged()
         {
             Com.Close();
-            { 
-                ((IDisposable)Com).Dispose(); 
-                
-            }
+            Com.Dispose();
         }
        
         /// <summary>
@@ -60,8 +57,7 @@ namespace ELTEST
         }
        public static void BarCode_ThreadProc()
         {
-            string tmpBCRecBuf = null;
-            tmpBCRecBuf = "";
+            string tmpBCRecBuf = "";
             // While the port is closed, it retries the last port named (COM4 until OpenCom names
             // another) every 200 ms.
             while (bBCTerminat == false)

@@ -163,19 +163,12 @@ namespace ELTEST
             {
                 try
                 {
-
-                    { 
-                      ReleaseManaged();
-                       
-                    }
+                    ReleaseManaged();
                 }
                 finally
                 {
-                    { 
-                      // In finally so the port is disposed even if ReleaseManaged throws.
-                      PLCCom.Dispose();
-                        
-                    }
+                    // In finally so the port is disposed even if ReleaseManaged throws.
+                    PLCCom.Dispose();
                 }
             }
         }

@@ -97,9 +97,7 @@ namespace ELTEST
 
         private void trbContrast_ValueChanged(object sender, EventArgs e)
         {
-            int i;
-            i = trbContrast.Value;
-            tbContrast.Text = i.ToString();
+            tbContrast.Text = trbContrast.Value.ToString();
         }
 
         private void trbexposure_ValueChanged(object sender, EventArgs e)
@@ -114,9 +112,7 @@ namespace ELTEST
 
         private void trabGamma_ValueChanged(object sender, EventArgs e)
         {
-            int i;
-            i = trabGamma.Value;
-            tbGamma.Text = i.ToString();
+            tbGamma.Text = trabGamma.Value.ToString();
         }
 
         private void trbGain_ValueChanged(object sender, EventArgs e)
@@ -187,7 +183,6 @@ namespace ELTEST
 
         private void cbImageList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            double i;
             if (UsingCamera == null)
             {
                 return;
@@ -198,15 +193,13 @@ namespace ELTEST
             {
                 subsampleXBox.Text = UsingCamera.Xsub.ToString("0.0");
                 subsampleYBox.Text = UsingCamera.Ysub.ToString("0.0");
-                i = UsingCamera.Rotate;
-                tbRot.Text = i.ToString("0.0");
+                tbRot.Text = UsingCamera.Rotate.ToString("0.0");
             }
             if (cbImageList.Text == "2")
             {
                 subsampleXBox.Text = UsingCamera.Xsub2.ToString("0.0");
                 subsampleYBox.Text = UsingCamera.Ysub2.ToString("0.0");
-                i = UsingCamera.Rotate2;
-                tbRot.Text = i.ToString("0.0");
+                tbRot.Text = UsingCamera.Rotate2.ToString("0.0");
             }
         }
 
@@ -231,16 +224,12 @@ namespace ELTEST
 
         private void trbWhite_ValueChanged(object sender, EventArgs e)
         {
-            int i;
-            i = trbWhite.Value;
-            lbtrbwhite.Text = i.ToString();
+            lbtrbwhite.Text = trbWhite.Value.ToString();
         }
 
         private void trbBlack_ValueChanged(object sender, EventArgs e)
         {
-            int i;
-            i = trbBlack.Value;
-            lbtrbblack.Text = i.ToString();
+            lbtrbblack.Text = trbBlack.Value.ToString();
         }
 
         /// <summary>
@@ -313,7 +302,6 @@ namespace ELTEST
         private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             string path;
-            path = null;
             if (listView1.SelectedItems.Count <= 0)
             {
                 return;
@@ -333,7 +321,6 @@ namespace ELTEST
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             string path;
-            path = null;
             if (listView1.SelectedItems.Count <= 0)
             {
                 return;
@@ -364,11 +351,7 @@ namespace ELTEST
         {
             string path2, temppath;
             int i;
-            Bitmap oldbit;
             string datepath = null;
-
-            path2 = null;
-            oldbit = null;
 
             if (listBoxOldImg.SelectedIndex < 0)
                 return;
@@ -405,8 +388,7 @@ namespace ELTEST
 
         private void pictureBoxold_DoubleClick(object sender, EventArgs e)
         {
-            ELImgView view = null;
-            view = new ELImgView(pictureBoxold.Image);
+            ELImgView view = new ELImgView(pictureBoxold.Image);
             view.ShowDialog();
             view.Dispose();
         }
@@ -438,12 +420,7 @@ namespace ELTEST
         /// </summary>
         private void lvClassify_MouseUp(object sender, MouseEventArgs e)
         {
-            ColorDialog cd;
             int i;
-            Color c;
-
-            cd = null;
-
             if (lvClassify.SelectedItems.Count <= 0)
                 return;
 
@@ -451,12 +428,11 @@ namespace ELTEST
 
             if (e.Button == MouseButtons.Right)
             {
-                using (cd = new ColorDialog())
+                using (ColorDialog cd = new ColorDialog())
                 {
                     if (cd.ShowDialog() != DialogResult.OK)
                         return;
-                    c = cd.Color;
-                    lvClassify.Items[i].BackColor = c;
+                    lvClassify.Items[i].BackColor = cd.Color;
                 }
             }
         }
@@ -470,12 +446,6 @@ namespace ELTEST
             Image Source, Target;
             Graphics gs;
             Rectangle rect;
-
-            Source = null;
-
-            Target = null;
-
-            gs = null;
 
             // Throws if no image is loaded, because Image is read without a null check.
             if (photoBox.Image.PixelFormat != PixelFormat.Format32bppRgb)
@@ -522,49 +492,49 @@ namespace ELTEST
             int pixSize;
             switch (format)
             {
-                case (PixelFormat.Format16bppRgb555):
+                case PixelFormat.Format16bppRgb555:
                     pixSize = 16;
                     break;
-                case (PixelFormat.Format16bppRgb565):
+                case PixelFormat.Format16bppRgb565:
                     pixSize = 16;
                     break;
-                case (PixelFormat.Format24bppRgb):
+                case PixelFormat.Format24bppRgb:
                     pixSize = 24;
                     break;
-                case (PixelFormat.Format32bppRgb):
+                case PixelFormat.Format32bppRgb:
                     pixSize = 32;
                     break;
-                case (PixelFormat.Format1bppIndexed):
+                case PixelFormat.Format1bppIndexed:
                     pixSize = 1;
                     break;
-                case (PixelFormat.Format4bppIndexed):
+                case PixelFormat.Format4bppIndexed:
                     pixSize = 4;
                     break;
-                case (PixelFormat.Format8bppIndexed):
+                case PixelFormat.Format8bppIndexed:
                     pixSize = 8;
                     break;
-                case (PixelFormat.Format16bppArgb1555):
+                case PixelFormat.Format16bppArgb1555:
                     pixSize = 16;
                     break;
-                case (PixelFormat.Format32bppPArgb):
+                case PixelFormat.Format32bppPArgb:
                     pixSize = 32;
                     break;
-                case (PixelFormat.Format16bppGrayScale):
+                case PixelFormat.Format16bppGrayScale:
                     pixSize = 16;
                     break;
-                case (PixelFormat.Format48bppRgb):
+                case PixelFormat.Format48bppRgb:
                     pixSize = 48;
                     break;
-                case (PixelFormat.Format64bppPArgb):
+                case PixelFormat.Format64bppPArgb:
                     pixSize = 64;
                     break;
-                case (PixelFormat.Canonical):
+                case PixelFormat.Canonical:
                     pixSize = 32;
                     break;
-                case (PixelFormat.Format32bppArgb):
+                case PixelFormat.Format32bppArgb:
                     pixSize = 32;
                     break;
-                case (PixelFormat.Format64bppArgb):
+                case PixelFormat.Format64bppArgb:
                     pixSize = 64;
                     break;
                 default:
@@ -706,8 +676,6 @@ namespace ELTEST
         {
             Bitmap tempimg, ntempimg;
 
-            tempimg = null;
-
             tempimg = (Bitmap)photoBox.Image;
             RectangleF rect = new RectangleF(0, 0, tempimg.Width, tempimg.Height);
             // JPEG has no alpha channel, so the copy is made as 24bppRgb before saving.
@@ -733,8 +701,9 @@ namespace ELTEST
         {
             if (disposing)
             {
-                try { 
-                CancelLive();
+                try
+                {
+                    CancelLive();
                 }
                 finally
                 {
@@ -750,14 +719,7 @@ namespace ELTEST
                         }
                         finally
                         {
-                            try
-                            {
-                                FileOpt?.Dispose();
-                            }
-                            finally
-                            {
-                                
-                            }
+                            FileOpt?.Dispose();
                         }
                     }
                 }

@@ -127,7 +127,7 @@ namespace ELTEST
             MC20Camera = null;
             // components is the designer container, and disposing it disposes everything that was
             // added to it.
-            if (components != null) components?.Dispose();
+            components?.Dispose();
         }
 
         #endregion

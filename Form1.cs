@@ -191,7 +191,7 @@ namespace ELTEST
 
             // Success of opening the camera depends on the result of pushing the UI settings to
             // it.
-            return bRet = UpdateFromGUI();
+            return UpdateFromGUI();
 
         }
 
@@ -201,8 +201,7 @@ namespace ELTEST
         }
         private bool UpdateTempFromUI()
         {
-            bool bRet = true;
-            return bRet;
+            return true;
 
         }
         private Boolean UpdateFromGUI()
@@ -577,8 +576,7 @@ namespace ELTEST
         }
         private void tsbFullView_Click(object sender, EventArgs e)
         {
-            ELImgView _imgview = null;
-            _imgview = new ELImgView(photoBox.Image);
+            ELImgView _imgview = new ELImgView(photoBox.Image);
             _imgview.ShowDialog();
             _imgview.Dispose();
         }
@@ -705,7 +703,7 @@ namespace ELTEST
         {
             // Each tick adds 0.5 to the shown shoot time. IsSnapOK returning 0 means the image is
             // ready, -1 means the shot failed, and any other value keeps the timer polling.
-            TimeStamp += (float)0.5;
+            TimeStamp += 0.5f;
             labTime.Text = "Shoot time(s)：" + TimeStamp.ToString(".0");
 
             SBitmapOpt ImgItem = null;
@@ -862,16 +860,13 @@ namespace ELTEST
                     ret = "原始图像";
                     break;
                 case eBitmapOpt.BITMAPOPT_BRIGHTNESS:
-                    int bright_value = Value;
-                    ret = "亮度(" + bright_value.ToString() + ")";
+                    ret = "亮度(" + Value.ToString() + ")";
                     break;
                 case eBitmapOpt.BITMAPOPT_GRAY:
-                    int gray_value = Value;
-                    ret = "阀值滤波(" + gray_value.ToString() + ")";
+                    ret = "阀值滤波(" + Value.ToString() + ")";
                     break;
                 case eBitmapOpt.BITMAPOPT_SHARPEN:
-                    int sharp_value = Value;
-                    ret = "锐化(" + sharp_value.ToString() + ")";
+                    ret = "锐化(" + Value.ToString() + ")";
                     break;
                 case eBitmapOpt.BITMAPOPT_DENOISE:
                     ret = "去噪";
@@ -891,8 +886,7 @@ namespace ELTEST
         private void trbBrightness_ValueChanged(object sender, EventArgs e)
         {
             bBrightnessChangeFlag = true;
-            int num = trbBrightness.Value;
-            lbBrightness.Text = num.ToString();
+            lbBrightness.Text = trbBrightness.Value.ToString();
         }
         private void btSharp_Click(object sender, EventArgs e)
         {
@@ -903,28 +897,24 @@ namespace ELTEST
         private void trbSharpgem_ValueChanged(object sender, EventArgs e)
         {
             bSharpChangeFlag = true;
-            int num = trbSharpgem.Value;
-            lbSharpgem.Text = num.ToString();
+            lbSharpgem.Text = trbSharpgem.Value.ToString();
         }
         private void trbSharpk_ValueChanged(object sender, EventArgs e)
         {
             bSharpChangeFlag = true;
-            int num = trbSharpk.Value;
-            lbSharpk.Text = num.ToString();
+            lbSharpk.Text = trbSharpk.Value.ToString();
         }
         private void trbThreshold_ValueChanged(object sender, EventArgs e)
         {
-            int num = trbThreshold.Value;
-            lbThreshold.Text = num.ToString();
+            lbThreshold.Text = trbThreshold.Value.ToString();
             bGrayChangeFlag = true;
         }
 
         private void trbBrightness_MouseUp(object sender, MouseEventArgs e)
         {
-            bool flag = true;
             // A recalculation happens only on release, and only if the value changed, so dragging
             // does not reprocess the image at every step.
-            if (bBrightnessChangeFlag == flag)
+            if (bBrightnessChangeFlag)
             {
                 trbBrightness.Enabled = false;
                 BrightnessCal(trbBrightness.Value, true);
@@ -933,8 +923,7 @@ namespace ELTEST
         }
         private void trbSharpk_MouseUp(object sender, MouseEventArgs e)
         {
-            bool flag = true;
-            if (bSharpChangeFlag == flag)
+            if (bSharpChangeFlag)
             {
                 trbSharpk.Enabled = false;
                 // Both sharpen sliders are packed into one value: k * 10 + gem. For example, k = 3
@@ -947,8 +936,7 @@ namespace ELTEST
         }
         private void trbSharpgem_MouseUp(object sender, MouseEventArgs e)
         {
-            bool flag = true;
-            if (bSharpChangeFlag == flag)
+            if (bSharpChangeFlag)
             {
                 trbSharpgem.Enabled = false;
                 int num = trbSharpk.Value * 10 + trbSharpgem.Value;
@@ -959,8 +947,7 @@ namespace ELTEST
         }
         private void trbThreshold_MouseUp(object sender, MouseEventArgs e)
         {
-            bool flag = true;
-            if (bGrayChangeFlag == flag)
+            if (bGrayChangeFlag)
             {
                 trbThreshold.Enabled = false;
                 GrayCal(trbThreshold.Value, true);

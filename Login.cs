@@ -88,10 +88,7 @@ namespace ELTEST
         {
             if (components != null)
             {
-                { 
-                  ((IDisposable)components).Dispose(); 
-                  
-                }
+                components.Dispose();
             }
         }
        
@@ -103,18 +100,11 @@ namespace ELTEST
                 // the form is released even if that throws.
                 try
                 {
-
-                    { 
-                      DisposeComponents();
-                       
-                    }
+                    DisposeComponents();
                 }
                 finally
                 {
-                    { 
-                      base.Dispose(true);
-                        
-                    }
+                    base.Dispose(true);
                 }
             }
             else
