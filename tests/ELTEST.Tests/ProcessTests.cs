@@ -55,7 +55,7 @@ namespace ELTEST.Tests
         static void Undo(Form1 form) => UI.Call(form, "btReduction_Click", null, EventArgs.Empty);
 
         [Fact]
-        public void Job6_EachStepChangesThePictureAndIsListedAndUndoStepsBack() => WithForm(form =>
+        public void EachStepChangesThePictureAndIsListedAndUndoStepsBack() => WithForm(form =>
         {
             Capture(form, false);
             UI.Call(form, "btSharp_Click", null, EventArgs.Empty);
@@ -110,7 +110,7 @@ namespace ELTEST.Tests
         });
 
         [Fact]
-        public void Job7_LevelsRemapThePictureAndDrawItsHistogram() => WithForm(form =>
+        public void LevelsRemapThePictureAndDrawItsHistogram() => WithForm(form =>
         {
             try
             {
@@ -135,7 +135,7 @@ namespace ELTEST.Tests
         });
 
         [Fact]
-        public void Job8_DistortionMovesThePixelsOutward() => WithForm(form =>
+        public void DistortionMovesThePixelsOutward() => WithForm(form =>
         {
             Capture(form, false);
             UI.Get<TextBox>(form, "textBox1").Text = "0.2";
@@ -161,7 +161,7 @@ namespace ELTEST.Tests
         }
 
         [Fact]
-        public void Job9_CtrlDragAndCutCropThisAndLaterCapturesUntilCancelled() => WithForm(form =>
+        public void CtrlDragAndCutCropThisAndLaterCapturesUntilCancelled() => WithForm(form =>
         {
             Capture(form, false);
             Crop(form, 40, 12, 8, 2);
